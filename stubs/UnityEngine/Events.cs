@@ -1,0 +1,11 @@
+// Stand-in for the Unity engine.
+using System;
+
+namespace UnityEngine.Events;
+
+public class UnityEvent
+{
+    Action listeners;
+    public void AddListener(Action call) => listeners += call;
+    public void Invoke() => listeners?.Invoke();
+}

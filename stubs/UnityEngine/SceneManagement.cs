@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine.
+using System;
+
+namespace UnityEngine.SceneManagement;
+
+public static class SceneManager
+{
+    public static event Action<string> sceneLoaded;
+    public static void LoadScene(string name) { GameObject.live.RemoveAll(o => !o.kept); sceneLoaded?.Invoke(name); }
+}
