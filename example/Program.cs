@@ -1,5 +1,4 @@
 // Does the Unity player's part: builds the scene, runs the frames.
-using System;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;

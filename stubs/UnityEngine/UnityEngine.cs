@@ -1,7 +1,4 @@
 // Stand-in for the Unity engine.
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine;
@@ -59,7 +56,7 @@ public struct Vector3(float x, float y, float z)
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
     public static Vector3 operator -(Vector3 a, Vector3 b) => a + b * -1;
     public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
-    public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
+    public override string ToString() => $"({x}, {y}, {z})";
 }
 
 public struct Rect(float x, float y, float width, float height)
