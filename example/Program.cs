@@ -25,7 +25,8 @@ SceneManager.sceneLoaded += scene =>
     follow.target = player.transform;
     follow.testDot = new GameObject().transform;
     follow.targetRect = new GameObject().AddComponent<RectTransform>();
-    follow.targetRect.rect = new Rect(200, 150, 400, 300);
+    follow.targetRect.position = new(400, 300, 0);
+    follow.targetRect.rect = new Rect(-200, -150, 400, 300);
     zone = new GameObject().AddComponent<ColliderTrigger>();
     zone.onTriggerEnter = On(() => Debug.Log("Zone entered"));
     zone.onTriggerExit = On(() => Debug.Log("Zone left"));
@@ -42,7 +43,7 @@ while (Console.ReadLine() is string line)
     if (near && !inside) zone.OnTriggerEnter(collider);
     if (!near && inside) zone.OnTriggerExit(collider);
     inside = near;
-    Console.WriteLine($"Player {collider.transform.position} flip {sprite.flipX} camera {Camera.current.transform.position}");
+    Console.WriteLine($"Player {collider.transform.position} flip {sprite.flipX} camera {Camera.main.transform.position}");
 }
 
 UnityEvent On(Action call) { var e = new UnityEvent(); e.AddListener(call); return e; }

@@ -36,14 +36,18 @@ public class Collider : Component;
 public class SpriteRenderer : Component { public bool flipX; }
 public class Animator : Component { public void SetFloat(string name, float value) { } }
 
-public class Transform : Component { public Vector3 position, forward = Vector3.forward, right = Vector3.right; }
+public class Transform : Component
+{
+    public Vector3 position, forward = Vector3.forward, right = Vector3.right;
+    public Vector3 InverseTransformPoint(Vector3 position) => position - this.position;
+}
 
 public class RectTransform : Transform { public Rect rect; }
 
 public class Camera : Component
 {
-    public static Camera current;
-    public Camera() => current = this;
+    public static Camera main;
+    public Camera() => main = this;
     public Vector3 WorldToScreenPoint(Vector3 position) => (position - transform.position) * 100 + new Vector3(400, 300, 0);
 }
 

@@ -15,11 +15,11 @@ public class CameraFollow : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        var cam = Camera.current;
+        var cam = Camera.main;
         var pos = cam.WorldToScreenPoint(target.transform.position);
         testDot.transform.position = pos;
 
-        if (!targetRect.rect.Contains(pos))
+        if (!targetRect.rect.Contains(targetRect.InverseTransformPoint(pos)))
         {
             var newpos = (cam.transform.position + cam.transform.forward * CamOffset) - target.transform.position;
             newpos.y = 0;
