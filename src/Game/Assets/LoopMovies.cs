@@ -24,8 +24,7 @@ public class LoopMovies : MonoBehaviour
             clipIndex = 0;
         }
 
-        VideoClip clip = Clips[clipIndex];
-        vp.clip = clip;
+        vp.clip = Clips[clipIndex];
         vp.Play();
     }
 }
